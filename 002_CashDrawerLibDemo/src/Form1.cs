@@ -56,16 +56,16 @@ namespace CashDrawerLibDemo
 
         private void CashDrawerStatusBtn_Click(object sender, EventArgs e)
         {
-            CashDrawerStatus cashDrawerStatus = cashDrawer.IsOpen();
+            CashDrawerStatus cashDrawerStatus = cashDrawer.GetCashDrawerStatus();
             // Only Close is shown green; Open and Unknown share dark red. A value outside these
             // three cases leaves the previous text and colour in place.
             switch (cashDrawerStatus)
             {
-            case CashDrawerStatus.Close:
+            case CashDrawerStatus.DrawerClose:
                     StatusTxt.Text = "Cash Drawer is close";
                     StatusTxt.ForeColor = System.Drawing.Color.DarkGreen;
                     break;
-            case CashDrawerStatus.Open:
+            case CashDrawerStatus.DrawerOpen:
                     StatusTxt.Text = "Cash Drawer is open";
                     StatusTxt.ForeColor = System.Drawing.Color.DarkRed;
                     break;
