@@ -35,11 +35,15 @@ namespace CashDrawerLib
             {
                 // Any nonzero status from the driver or its DLL leaves bLoadOk false, and every
                 // port call then returns without touching hardware.
+                if( bLoadOk )
+                    ols.Dispose();
                 ols = new OpenLibSys.Ols();
                 //Status is checked
                 if( ols.GetStatus() != 0u ||
                     ols.GetDllStatus() != 0u )
                 {
+                    ols.Dispose();
+                    ols = null;
                     bLoadOk = false;
                     bRc = false;
                 }
