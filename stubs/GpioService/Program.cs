@@ -14,25 +14,36 @@ namespace GpioService
 
         static void Main()
         {
+            NamedPipeServerStream commandPipe = Listen("GpioPipe", PipeDirection.In);
+            NamedPipeServerStream responsePipe = Listen("GpioResponsePipe", PipeDirection.Out);
             while (true)
             {
                 try
                 {
-                    using (var commandPipe = new NamedPipeServerStream("GpioPipe", PipeDirection.In))
-                    using (var responsePipe = new NamedPipeServerStream("GpioResponsePipe", PipeDirection.Out))
-                    {
-                        commandPipe.WaitForConnection();
-                        responsePipe.WaitForConnection();
-                        string command = new StreamReader(commandPipe).ReadLine();
-                        var writer = new StreamWriter(responsePipe) { AutoFlush = true };
-                        writer.WriteLine(Answer(command));
-                    }
+                    commandPipe.WaitForConnection();
+                    responsePipe.WaitForConnection();
+                    string command = new StreamReader(commandPipe).ReadLine();
+                    var writer = new StreamWriter(responsePipe) { AutoFlush = true };
+                    writer.WriteLine(Answer(command));
                 }
                 catch (IOException ex)
                 {
                     Console.Error.WriteLine(ex.Message);
                 }
+                // The next pair listens before this one closes: on Unix a client may already be
+                // connected to the listening socket, and closing its last instance would drop it.
+                NamedPipeServerStream nextCommandPipe = Listen("GpioPipe", PipeDirection.In);
+                NamedPipeServerStream nextResponsePipe = Listen("GpioResponsePipe", PipeDirection.Out);
+                commandPipe.Dispose();
+                responsePipe.Dispose();
+                commandPipe = nextCommandPipe;
+                responsePipe = nextResponsePipe;
             }
+        }
+
+        static NamedPipeServerStream Listen(string name, PipeDirection direction)
+        {
+            return new NamedPipeServerStream(name, direction, NamedPipeServerStream.MaxAllowedServerInstances);
         }
 
         // "SET,<pin>,<0|1>" answers "OK"; "GET,<pin>" answers "OK,<level>".
