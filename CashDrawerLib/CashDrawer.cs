@@ -33,10 +33,10 @@ namespace CashDrawerLib
 
             try
             {
-                // Any nonzero status from the driver or its DLL leaves bLoadOk false, and every
-                // port call then returns without touching hardware.
                 if( bLoadOk )
                     ols.Dispose();
+                // Any nonzero status from the driver or its DLL leaves bLoadOk false, and every
+                // port call then returns without touching hardware.
                 ols = new OpenLibSys.Ols();
                 //Status is checked
                 if( ols.GetStatus() != 0u ||
